@@ -1,0 +1,10 @@
+using System.Runtime.InteropServices;
+
+namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
+{
+    /// <summary>
+    /// Must match OnPrinterUpdate exactly. JobInfo is marshalled as a COM interface pointer.
+    /// </summary>
+    [ComVisible(false)]
+    public delegate int _IPrintJobMonitorEvents_OnPrinterUpdateEventHandler([In] int uID, [In, MarshalAs(UnmanagedType.Interface)] PrintJobInfo JobInfo);
+}
