@@ -11,6 +11,10 @@ namespace TORMENEX.easyConverter4.Interop.Word;
 [TypeLibType(2)]
 public partial class PDF2ExcelClass : IPDF2Excel, PDF2Excel, _IPDF2WordEvents_Event
 {
+    public virtual extern event _IPDF2WordEvents_OnPageStartEventHandler OnPageStart;
+
+    public virtual extern event _IPDF2WordEvents_OnConversionFinishedEventHandler OnConversionFinished;
+
     /// <summary>
     /// This dispatch id must match IPDF2Excel, since the runtime routes calls by these ids.
     /// </summary>

@@ -11,6 +11,10 @@ namespace TORMENEX.easyConverter4.Interop.Word;
 [TypeLibType(2)]
 public partial class PDF2WordClass : IPDF2Word, PDF2Word, _IPDF2WordEvents_Event
 {
+    public virtual extern event _IPDF2WordEvents_OnPageStartEventHandler OnPageStart;
+
+    public virtual extern event _IPDF2WordEvents_OnConversionFinishedEventHandler OnConversionFinished;
+
     /// <summary>
     /// The class members repeat the interface signatures exactly; a change in either must be
     /// mirrored in the other.

@@ -12,6 +12,10 @@ namespace TORMENEX.EasyConverterLib.Interop
     [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces(typeof(_IPDF2WordEvents)), Guid("BBB18E3D-5523-4A93-A859-96EFCB603D7B")]
     public class PDF2WordClass : IPDF2Word, PDF2Word, _IPDF2WordEvents_Event
     {
+        // Events
+        public virtual extern event _IPDF2WordEvents_OnPageStartEventHandler OnPageStart;
+        public virtual extern event _IPDF2WordEvents_OnConversionFinishedEventHandler OnConversionFinished;
+
         // Methods
         [MethodImpl(MethodImplOptions.InternalCall), DispId(2)]
         public virtual extern void ConvertToWord([In, MarshalAs(UnmanagedType.BStr)] string InputFileName, [In, MarshalAs(UnmanagedType.BStr)] string OutputFileName, [In, Optional, MarshalAs(UnmanagedType.Struct)] object Password, [In, Optional, MarshalAs(UnmanagedType.Struct)] object From, [In, Optional, MarshalAs(UnmanagedType.Struct)] object To);

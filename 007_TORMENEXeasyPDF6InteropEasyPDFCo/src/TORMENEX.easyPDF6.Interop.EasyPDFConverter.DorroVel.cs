@@ -559,17 +559,15 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
     }
     
     /// <summary>
-    /// 0x10 is the TypeLibTypeFlags value FHidden. These delegates are not visible to COM.
+    /// These delegates are not visible to COM.
     /// </summary>
     [
         System.Runtime.InteropServices.ComVisibleAttribute(false),
-        System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))
     ]
     public delegate int _IPDFConverterMonitorEvents_OnInitEventHandler();
     
     [
         System.Runtime.InteropServices.ComVisibleAttribute(false),
-        System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))
     ]
     public delegate int _IPDFConverterMonitorEvents_OnPageStartEventHandler([System.Runtime.InteropServices.InAttribute()] int PageNumber, 
         [System.Runtime.InteropServices.InAttribute()] int PageCount, 
@@ -578,7 +576,6 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
     
     [
         System.Runtime.InteropServices.ComVisibleAttribute(false),
-        System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))
     ]
     public delegate int _IPDFConverterMonitorEvents_OnEndEventHandler([System.Runtime.InteropServices.InAttribute()] int Result);
     

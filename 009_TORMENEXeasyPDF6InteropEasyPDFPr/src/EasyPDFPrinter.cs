@@ -46,15 +46,12 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter
    /// registration, and their parameter lists must match the interface methods of the same name.
    /// </summary>
    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-   [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))]
    public delegate int _IPrintJobMonitorEvents_OnPageStartEventHandler([System.Runtime.InteropServices.In()] int uID, [System.Runtime.InteropServices.In()] int PageNumber);
    
    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-   [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))]
    public delegate int _IPrintJobMonitorEvents_OnPrinterEndEventHandler([System.Runtime.InteropServices.In()] int uID, [System.Runtime.InteropServices.In()] int ErrCode);
    
    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-   [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))]
    public delegate int _IPrintJobMonitorEvents_OnPrinterStartEventHandler([System.Runtime.InteropServices.In()] int uID);
 
    /// <summary>
@@ -90,15 +87,12 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter
    }
    
    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-   [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))]
    public delegate int _IPrinterMonitorEvents_OnPageStartEventHandler([System.Runtime.InteropServices.In()] int uID, [System.Runtime.InteropServices.In()] int PageNumber);
    
    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-   [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))]
    public delegate int _IPrinterMonitorEvents_OnPrinterEndEventHandler([System.Runtime.InteropServices.In()] int uID, [System.Runtime.InteropServices.In()] int ErrCode);
    
    [System.Runtime.InteropServices.ComVisibleAttribute(false)]
-   [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(0x10)))]
    public delegate int _IPrinterMonitorEvents_OnPrinterStartEventHandler([System.Runtime.InteropServices.In()] int uID);
 
    /// <summary>
