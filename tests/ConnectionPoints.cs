@@ -62,17 +62,4 @@ namespace TORMENEX.SDK.Tests
 
         public void EnumConnections(out UCOMIEnumConnections ppEnum) { throw new NotImplementedException(); }
     }
-
-    public static class Providers
-    {
-        /// <summary>
-        /// Makes the provider the way the runtime does: the type named by the event interface's
-        /// ComEventInterface, constructed with the COM object.
-        /// </summary>
-        public static TEvent Make<TEvent>(object comObject)
-        {
-            var attribute = (ComEventInterfaceAttribute)Attribute.GetCustomAttribute(typeof(TEvent), typeof(ComEventInterfaceAttribute));
-            return (TEvent)Activator.CreateInstance(attribute.EventProvider, comObject);
-        }
-    }
 }
