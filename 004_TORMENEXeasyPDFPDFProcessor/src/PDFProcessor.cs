@@ -1502,9 +1502,12 @@ namespace TORMENEX.easyPDF.PDFProcessor
             }
             catch
             {
-                // On any failure before the handle is created, the IPC is disposed here and the
-                // original exception is rethrown.
-                c.Dispose();
+                // On any failure before the handle is created, the IPC, if it was created, is
+                // disposed here and the original exception is rethrown.
+                if (c != null)
+                {
+                    c.Dispose();
+                }
                 throw;
             }
         }
@@ -1577,9 +1580,12 @@ namespace TORMENEX.easyPDF.PDFProcessor
             }
             catch
             {
-                // Releases the connection if anything before the handle's creation throws; the
-                // exception then propagates unchanged.
-                c.Dispose();
+                // Releases the connection, if one was made, when anything before the handle's
+                // creation throws; the exception then propagates unchanged.
+                if (c != null)
+                {
+                    c.Dispose();
+                }
                 throw;
             }
         }

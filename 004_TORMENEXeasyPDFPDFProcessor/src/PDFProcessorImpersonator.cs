@@ -40,6 +40,8 @@ namespace TORMENEX.easyPDF.PDFProcessor
 		public PDFProcessor LaunchPDFProcessor(int timeout)
 		{
 			PDFProcessor proc = new PDFProcessor();
+			// IPC starts the helper under an account only through the loader settings.
+			proc.LoaderSettings.ForceUseLoader = true;
 			proc.LoaderSettings.UserName = userName;
 
 			// The SecureString wins when both forms could apply; only one password field is filled
