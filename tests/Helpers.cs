@@ -28,12 +28,19 @@ namespace TORMENEX.SDK.Tests
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.GetFullPath(Path.Combine(Here, "../../../../.registry")));
             }
             Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\TORMENEX Technologies\easyPDF 8", "ProgramPath64", Here);
+            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\TORMENEX Technologies\easyConverter SDK 5", "RtfPath64", Here);
         }
 
         /// <summary>A PDFProcessor as a caller makes one, with the launch timeout of the tests.</summary>
         public static TORMENEX.easyPDF.PDFProcessor.PDFProcessor Processor()
         {
             return new TORMENEX.easyPDF.PDFProcessor.PDFProcessor { LaunchTimeout = LaunchTimeout };
+        }
+
+        /// <summary>A PDF2Excel as a caller makes one, with the launch timeout of the tests.</summary>
+        public static TORMENEX.easyConverter.Excel.PDF2Excel Converter()
+        {
+            return new TORMENEX.easyConverter.Excel.PDF2Excel { LaunchTimeout = LaunchTimeout };
         }
 
         public static string NewFolder()

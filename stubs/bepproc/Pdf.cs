@@ -52,16 +52,8 @@ namespace Stubs.Bepproc
         /// </summary>
         public static PdfDocument Open(byte[] data, string password, PdfDocumentOpenMode mode)
         {
-            bool asked = false;
-            PdfDocument document = null;
-            try
-            {
-                document = PdfReader.Open(new MemoryStream(data), password ?? "", mode, args => { asked = true; args.Abort = true; }, null);
-            }
-            catch (Exception)
-            {
-            }
-            return document ?? throw new Failure(asked ? Result.InvalidPassword : Result.InvalidPdf);
+            bool passwordNeeded;
+            return PdfFile.Open(data, password, mode, out passwordNeeded) ?? throw new Failure(passwordNeeded ? Result.InvalidPassword : Result.InvalidPdf);
         }
 
         public static PdfDocument Open(string path, string password, PdfDocumentOpenMode mode)
