@@ -17,7 +17,7 @@ namespace TORMENEX.SDK.Tests
     public static class Helpers
     {
         /// <summary>A few seconds: under Mono the helper's ready signal never arrives, so each launch waits it out.</summary>
-        public const int LaunchTimeout = 2000;
+        public const int LaunchTimeout = 3000;
 
         public static readonly string Here = AppDomain.CurrentDomain.BaseDirectory;
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Pipes;
 using TORMENEX.easyConverter.Excel;
 using TORMENEX.easyPDF.PDFProcessor;
 using Xunit;
@@ -18,7 +19,8 @@ namespace TORMENEX.SDK.Tests
     {
         private readonly string folder = Helpers.NewFolder();
 
-        private static void WithLoader(string service, Action call)
+        /// <summary>Runs call with the loader service listening on its pipe.</summary>
+        private static void WithLoader(string service, string pipe, Action call)
         {
             var start = new ProcessStartInfo(Path.Combine(Helpers.Here, "loader.exe"), service) { UseShellExecute = false };
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
@@ -29,6 +31,11 @@ namespace TORMENEX.SDK.Tests
             }
             try
             {
+                // A connection that sends nothing starts no helper: it only waits for the service.
+                using (var probe = new NamedPipeClientStream(pipe))
+                {
+                    probe.Connect(30000);
+                }
                 call();
             }
             finally
@@ -42,7 +49,7 @@ namespace TORMENEX.SDK.Tests
         {
             string input = Helpers.MakePdf(folder, "in", 300, 300);
             PDFProcessor processor = new PDFProcessorLoader(true).LaunchPDFProcessor(Helpers.LaunchTimeout);
-            WithLoader("bepldr8Service", () => Assert.Equal(2, processor.GetPageCount(input, "")));
+            WithLoader("bepldr8Service", "80561910-CE52-4A37-A6A0-64FD34F09586", () => Assert.Equal(2, processor.GetPageCount(input, "")));
         }
 
         [Fact]
@@ -58,7 +65,7 @@ namespace TORMENEX.SDK.Tests
                     pages.Add(page);
                     return cnvResponse.CNV_CONTINUE;
                 };
-                WithLoader("becldr5Service", () => converter.ConvertToExcel(input, Path.Combine(folder, "out.xlsx")));
+                WithLoader("becldr5Service", "628A6D53-65BA-44C2-8BBA-CE7C5241CB10", () => converter.ConvertToExcel(input, Path.Combine(folder, "out.xlsx")));
             }
             Assert.Equal(new[] { 1, 2 }, pages);
         }
