@@ -47,11 +47,15 @@ namespace Stubs.Loader
                 Console.Error.WriteLine("usage: loader.exe bepldr8Service|becldr5Service");
                 return 2;
             }
+            // The next instance listens before the current one is let go, so a client that
+            // connects meanwhile waits for it rather than reaching a closing instance.
+            var server = new NamedPipeServerStream(service.Pipe, PipeDirection.InOut, NamedPipeServerStream.MaxAllowedServerInstances);
             while (true)
             {
-                using (var server = new NamedPipeServerStream(service.Pipe, PipeDirection.InOut, 1))
+                server.WaitForConnection();
+                var next = new NamedPipeServerStream(service.Pipe, PipeDirection.InOut, NamedPipeServerStream.MaxAllowedServerInstances);
+                using (server)
                 {
-                    server.WaitForConnection();
                     byte[] message = new byte[37];
                     int read = 0;
                     for (int n; read < message.Length && (n = server.Read(message, read, message.Length - read)) > 0; )
@@ -63,6 +67,7 @@ namespace Stubs.Loader
                         Launch(service, Encoding.ASCII.GetString(message, 1, 36));
                     }
                 }
+                server = next;
             }
         }
 
