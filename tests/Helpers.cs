@@ -27,8 +27,18 @@ namespace TORMENEX.SDK.Tests
             {
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.GetFullPath(Path.Combine(Here, "../../../../.registry")));
             }
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\TORMENEX Technologies\easyPDF 8", "ProgramPath64", Here);
-            Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\TORMENEX Technologies\easyConverter SDK 5", "RtfPath64", Here);
+            SetValue(@"SOFTWARE\TORMENEX Technologies\easyPDF 8", "ProgramPath64", Here);
+            SetValue(@"SOFTWARE\TORMENEX Technologies\easyConverter SDK 5", "RtfPath64", Here);
+        }
+
+        /// <summary>Flushed at once, so that other processes (the loaders) read it from the folder.</summary>
+        private static void SetValue(string key, string name, string value)
+        {
+            using (RegistryKey handle = Registry.LocalMachine.CreateSubKey(key))
+            {
+                handle.SetValue(name, value);
+                handle.Flush();
+            }
         }
 
         /// <summary>A PDFProcessor as a caller makes one, with the launch timeout of the tests.</summary>
