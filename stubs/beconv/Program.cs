@@ -46,7 +46,9 @@ namespace Stubs.Beconv
                     throw new Failure(InvalidLicenseKey);
                 case (Pipe.FuncCallMethod, ConvertToExcel):
                     {
-                        string input = frame.String(), output = frame.String(), password = frame.String();
+                        string input = frame.String();
+                        frame.String(); // The workbook's name: no workbook is written.
+                        string password = frame.String();
                         int from = frame.Int(), to = frame.Int();
                         int result = Convert(pipe, input, password, from, to);
                         pipe.Write(new Reply(CallbackFinished).Add(result));
