@@ -48,10 +48,24 @@ namespace TORMENEX.SDK.Tests
             Assert.True(processor.HasUserPassword(Out("locked")));
             Assert.Equal(2, processor.GetPageCount(Out("locked"), "user"));
             Assert.False(Helpers.Read(Out("locked"), "user").SecuritySettings.PermitAnnotations);
+            using (PDFProcessorHandle handle = processor.OpenFile(Out("locked"), Out("out"), "owner"))
+            {
+                Assert.True(handle.IsEncrypted());
+            }
 
             processor.Decrypt(Out("locked"), Out("open"), "owner");
             Assert.False(processor.IsEncrypted(Out("open")));
             Assert.Equal(2, Helpers.Read(Out("open")).PageCount);
+        }
+
+        [Fact]
+        public void FindsEncryptionThatOnlyAnOwnerPasswordSets()
+        {
+            processor.Encrypt(Helpers.MakePdf(folder, "in", 300), Out("owner"), "", "owner", prcSecEncryption.PRC_SEC_ENCRYPT_128BITS,
+                prcSecAnnotationPerm.PRC_SEC_ANNOT_PERM_NONE, prcSecExtractionPerm.PRC_SEC_EXTR_PERM_FULL, prcSecModificationPerm.PRC_SEC_MODIFY_PERM_NONE, prcSecPrintingPerm.PRC_SEC_PRINT_PERM_FULL);
+            Assert.True(processor.IsEncrypted(Out("owner")));
+            Assert.True(processor.HasPassword(Out("owner")));
+            Assert.False(processor.HasUserPassword(Out("owner")));
         }
 
         [Fact]

@@ -138,7 +138,7 @@ namespace Stubs.Bepproc
                         return ok.Add(major).Add(minor);
                     }
                 case IsEncrypted:
-                    return ok.Add(document.SecuritySettings.IsEncrypted);
+                    return ok.Add(Pdf.IsEncrypted(document));
                 case IsPortfolio:
                     return ok.Add(Pdf.IsPortfolio(document));
                 case IsXFA:

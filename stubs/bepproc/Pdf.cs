@@ -248,12 +248,21 @@ namespace Stubs.Bepproc
             userPassword = false;
             try
             {
-                encrypted = Open(data, "", PdfDocumentOpenMode.Import).SecuritySettings.IsEncrypted;
+                encrypted = IsEncrypted(Open(data, "", PdfDocumentOpenMode.Import));
             }
             catch (Failure failure) when (failure.Code == Result.InvalidPassword)
             {
                 encrypted = userPassword = true;
             }
+        }
+
+        /// <summary>
+        /// Whether the file the document was read from is encrypted. PDFsharp decrypts what it reads,
+        /// so SecuritySettings.IsEncrypted answers false, but it keeps the file's /Encrypt entries.
+        /// </summary>
+        public static bool IsEncrypted(PdfDocument document)
+        {
+            return document.SecurityHandler.Elements.ContainsKey("/Filter");
         }
 
         public static string[] Info(PdfDocument document)
