@@ -111,6 +111,19 @@ namespace Stubs.Bepproc
                         return ok;
                     }
                     return ok.Add(Pdf.Bytes(closed, optimizeBeforeClose));
+            }
+            return Query(document, member, frame) ?? (Edit(document, member, frame) ? ok : throw new Failure(Result.FeatureNotEnabled));
+        }
+
+        /// <summary>
+        /// The calls that read the document, with their arguments as PDFProcessorHandle sends them
+        /// (the one-shot calls send the same after their file name and password). Null for any other.
+        /// </summary>
+        public static Reply Query(PdfDocument document, int member, Frame frame)
+        {
+            Reply ok = Reply.Return(0);
+            switch (member)
+            {
                 case ExtractAllBookmarks:
                     return ok.Add(Pdf.Bookmarks(document));
                 case ExtractAllHyperlinks:
@@ -144,7 +157,7 @@ namespace Stubs.Bepproc
                 case IsXFA:
                     return ok.Add(Pdf.IsXFA(document));
             }
-            return Edit(document, member, frame) ? ok : throw new Failure(Result.FeatureNotEnabled);
+            return null;
         }
 
         /// <summary>The handle's properties: kept for the document, read back as they were set.</summary>

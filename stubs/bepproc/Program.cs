@@ -31,6 +31,14 @@ namespace Stubs.Bepproc
             { ExpandPages, Handle.ExpandPages },
         };
 
+        /// <summary>The one-shot calls that read a document as one of the handle's calls does, and that call.</summary>
+        private static readonly Dictionary<int, int> Queries = new Dictionary<int, int>
+        {
+            { GetPageCount, Handle.GetPageCount }, { GetDocumentInfo, Handle.GetDocumentInfo }, { GetPageRotation, Handle.GetPageRotation },
+            { GetPageSize, Handle.GetPageSize }, { GetVersionNumber, Handle.GetVersionNumber }, { IsPortfolio, Handle.IsPortfolio },
+            { IsXFA, Handle.IsXFA }, { ExtractAllBookmarks, Handle.ExtractAllBookmarks }, { ExtractAllHyperlinks, Handle.ExtractAllHyperlinks },
+        };
+
         /// <summary>The document that OpenFile or OpenMem opened, for PDFProcessorHandle's calls.</summary>
         private static Handle handle;
 
@@ -134,27 +142,6 @@ namespace Stubs.Bepproc
                 case ReorderPagesMem:
                     document = Pdf.Open(frame.Bytes(), "", PdfDocumentOpenMode.Import);
                     return ok.Add(Pdf.Bytes(Pdf.Reorder(document, frame.String()), optimize));
-                case GetPageCount:
-                    {
-                        string input = frame.String();
-                        return ok.Add(Pdf.Open(input, frame.String(), PdfDocumentOpenMode.Import).PageCount);
-                    }
-                case GetPageSize:
-                    {
-                        document = Import(frame.String());
-                        double width, height;
-                        Pdf.Size(document, frame.Int(), out width, out height);
-                        return ok.Add(width).Add(height);
-                    }
-                case GetPageRotation:
-                    document = Import(frame.String());
-                    return ok.Add(Pdf.Rotation(document, frame.Int()));
-                case GetVersionNumber:
-                    {
-                        int major, minor;
-                        Pdf.Version(Import(frame.String()), out major, out minor);
-                        return ok.Add(major).Add(minor);
-                    }
                 case IsEncrypted:
                 case HasPassword:
                 case HasUserPassword:
@@ -163,26 +150,13 @@ namespace Stubs.Bepproc
                         Pdf.Security(Pdf.Read(frame.String()), out encrypted, out userPassword);
                         return ok.Add(member == HasUserPassword ? userPassword : encrypted);
                     }
-                case GetDocumentInfo:
-                    {
-                        string input = frame.String();
-                        foreach (string value in Pdf.Info(Pdf.Open(input, frame.String(), PdfDocumentOpenMode.Import)))
-                        {
-                            ok.Add(value);
-                        }
-                        return ok;
-                    }
-                case IsPortfolio:
-                    return ok.Add(Pdf.IsPortfolio(Import(frame.String())));
-                case IsXFA:
-                    return ok.Add(Pdf.IsXFA(Import(frame.String())));
-                case ExtractAllBookmarks:
-                case ExtractAllHyperlinks:
-                    {
-                        string input = frame.String();
-                        document = Pdf.Open(input, frame.String(), PdfDocumentOpenMode.Import);
-                        return ok.Add(member == ExtractAllBookmarks ? Pdf.Bookmarks(document) : Pdf.Hyperlinks(document));
-                    }
+            }
+            int query;
+            if (Queries.TryGetValue(member, out query))
+            {
+                string input = frame.String();
+                bool withPassword = member == GetPageCount || member == GetDocumentInfo || member == ExtractAllBookmarks || member == ExtractAllHyperlinks;
+                return Handle.Query(Pdf.Open(input, withPassword ? frame.String() : "", PdfDocumentOpenMode.Import), query, frame);
             }
             return Change(member, frame, optimize) ? ok : throw new Failure(Result.FeatureNotEnabled);
         }
