@@ -80,9 +80,10 @@ namespace TORMENEX.SDK.Tests
         }
 
         /// <summary>
-        /// Event x gets the same handler twice and event y one handler: the connection point is
-        /// looked up once, each handler gets its own sink, and each sink answers only for its own
-        /// handler; removes take the first matching sink's own cookie, and Dispose the rest.
+        /// A remove before any add does nothing. Event x gets the same handler twice and event y one
+        /// handler: the connection point is looked up once, each handler gets its own sink, and each
+        /// sink answers only for its own handler; removes take the first matching sink's own cookie,
+        /// and Dispose the rest.
         /// </summary>
         private void Check(Type eventType, ComEventInterfaceAttribute attribute, Guid iid, string x, string y, bool disposeKeepsSinks)
         {
@@ -95,6 +96,7 @@ namespace TORMENEX.SDK.Tests
             Delegate hx = Handler(typeX, -1), hy = Handler(addY.GetParameters()[0].ParameterType, 9);
             int answerX = typeX.GetMethod("Invoke").ReturnType == typeof(void) ? 0 : -1;
 
+            Invoke(removeX, provider, hx);
             Invoke(addX, provider, hx);
             Invoke(addX, provider, hx);
             Invoke(addY, provider, hy);

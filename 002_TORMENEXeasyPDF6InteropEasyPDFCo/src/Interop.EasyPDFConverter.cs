@@ -104,7 +104,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				for (int index = 0; index < count; index ++)
 				{
 				_IPDFConverterMonitorEvents_SinkHelper TempSinkHelper = (_IPDFConverterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[index]);
@@ -150,7 +150,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				for (int index = 0; index < count; index ++)
 				{
 				_IPDFConverterMonitorEvents_SinkHelper TempSinkHelper = (_IPDFConverterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[index]);
@@ -189,7 +189,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter
 		{
 			lock(this)
 			{
-				int count = m_aEventSinkHelpers.Count;
+				int count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
 				for (int index = 0; index < count; index ++)
 				{
 				_IPDFConverterMonitorEvents_SinkHelper TempSinkHelper = (_IPDFConverterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[index]);

@@ -85,7 +85,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 // Count is captured once and is stale after RemoveAt. Breaking right after the
                 // removal is what keeps the index within the list.
                 for (int index = 0 ; index < Count ; index++)
@@ -157,7 +157,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrintJobMonitorEvents_SinkHelper SinkHelper = 
@@ -217,7 +217,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrintJobMonitorEvents_SinkHelper SinkHelper = 
@@ -273,7 +273,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrintJobMonitorEvents_SinkHelper SinkHelper = 
@@ -333,7 +333,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrintJobMonitorEvents_SinkHelper SinkHelper = 

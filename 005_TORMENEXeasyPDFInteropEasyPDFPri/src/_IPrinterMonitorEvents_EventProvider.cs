@@ -85,7 +85,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 // Count is read before the loop and becomes stale after RemoveAt. The break right
                 // after the removal keeps the loop from indexing past the shortened list.
                 for (int index = 0 ; index < Count ; index++)
@@ -158,7 +158,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrinterMonitorEvents_SinkHelper SinkHelper = 
@@ -218,7 +218,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrinterMonitorEvents_SinkHelper SinkHelper = 
@@ -274,7 +274,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrinterMonitorEvents_SinkHelper SinkHelper = 
@@ -334,7 +334,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             {
                 // Go through the list and remove the sink whose delegate
                 // matches the one passed in.
-                int Count = m_aEventSinkHelpers.Count;
+                int Count = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int index = 0 ; index < Count ; index++)
                 {
                     _IPrinterMonitorEvents_SinkHelper SinkHelper = 

@@ -146,7 +146,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
             try {
                 // Count is read once. After RemoveAt the loop always breaks, so the stale count is
                 // never used to index past the end.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count)) {
                     do  {
@@ -210,7 +210,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
             // Making the Unadvise call thread safe.
             System.Threading.Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count)) {
                     do  {
@@ -269,7 +269,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
             // Making the Unadvise call thread safe.
             System.Threading.Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 int index = 0;
                 if ((0 < count)) {
                     do  {

@@ -89,7 +89,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
             try {
                 // count is read before RemoveAt. A value of 1 means the helper being removed is
                 // the last one.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrinterMonitorEvents_SinkHelper eventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterEndDelegate != null) 
@@ -144,7 +144,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPageStart(_IPrinterMonitorEvents_OnPageStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrinterMonitorEvents_SinkHelper eventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPageStartDelegate != null) 
@@ -197,7 +197,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPrinterStart(_IPrinterMonitorEvents_OnPrinterStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrinterMonitorEvents_SinkHelper eventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterStartDelegate != null) 
@@ -247,7 +247,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPrinterUpdate(_IPrinterMonitorEvents_OnPrinterUpdateEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrinterMonitorEvents_SinkHelper eventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterUpdateDelegate != null) 
@@ -297,7 +297,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPrinterInit(_IPrinterMonitorEvents_OnPrinterInitEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrinterMonitorEvents_SinkHelper eventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterInitDelegate != null) 
@@ -408,7 +408,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
             Monitor.Enter(this);
             try {
                 // Read before RemoveAt; a value of 1 means the last helper is being removed.
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrintJobMonitorEvents_SinkHelper eventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterEndDelegate != null) 
@@ -460,7 +460,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPageStart(_IPrintJobMonitorEvents_OnPageStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrintJobMonitorEvents_SinkHelper eventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPageStartDelegate != null) 
@@ -509,7 +509,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPrinterStart(_IPrintJobMonitorEvents_OnPrinterStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrintJobMonitorEvents_SinkHelper eventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterStartDelegate != null) 
@@ -558,7 +558,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPrinterUpdate(_IPrintJobMonitorEvents_OnPrinterUpdateEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrintJobMonitorEvents_SinkHelper eventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterUpdateDelegate != null) 
@@ -607,7 +607,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
         public void remove_OnPrinterInit(_IPrintJobMonitorEvents_OnPrinterInitEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = (this.m_aEventSinkHelpers == null) ? 0 : this.m_aEventSinkHelpers.Count;
                 for (int index = 0; (index < count); index = (index + 1)) {
                     _IPrintJobMonitorEvents_SinkHelper eventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                     if (((eventSinkHelper.m_OnPrinterInitDelegate != null) 

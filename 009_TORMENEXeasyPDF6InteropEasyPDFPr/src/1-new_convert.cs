@@ -121,7 +121,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
             try {
                 // A handler that was never added matches nothing, and the list and connection
                 // point are left as they were.
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrintJobMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     // Delegate equality compares target and method, so a separately built delegate
@@ -171,7 +171,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPageStart(_IPrintJobMonitorEvents_OnPageStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrintJobMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPageStartDelegate != null) && tmp_EventSinkHelper.m_OnPageStartDelegate.Equals(handler)) {
@@ -209,7 +209,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterStart(_IPrintJobMonitorEvents_OnPrinterStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrintJobMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPrinterStartDelegate != null) && tmp_EventSinkHelper.m_OnPrinterStartDelegate.Equals(handler)) {
@@ -247,7 +247,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterUpdate(_IPrintJobMonitorEvents_OnPrinterUpdateEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrintJobMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPrinterUpdateDelegate != null) && tmp_EventSinkHelper.m_OnPrinterUpdateDelegate.Equals(handler)) {
@@ -285,7 +285,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterInit(_IPrintJobMonitorEvents_OnPrinterInitEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrintJobMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrintJobMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPrinterInitDelegate != null) && tmp_EventSinkHelper.m_OnPrinterInitDelegate.Equals(handler)) {
@@ -424,7 +424,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterEnd(_IPrinterMonitorEvents_OnPrinterEndEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrinterMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     // Delegate equality compares target and method. Helpers for other event kinds
@@ -468,7 +468,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPageStart(_IPrinterMonitorEvents_OnPageStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrinterMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPageStartDelegate != null) && tmp_EventSinkHelper.m_OnPageStartDelegate.Equals(handler)) {
@@ -506,7 +506,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterStart(_IPrinterMonitorEvents_OnPrinterStartEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrinterMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPrinterStartDelegate != null) && tmp_EventSinkHelper.m_OnPrinterStartDelegate.Equals(handler)) {
@@ -544,7 +544,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterUpdate(_IPrinterMonitorEvents_OnPrinterUpdateEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrinterMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPrinterUpdateDelegate != null) && tmp_EventSinkHelper.m_OnPrinterUpdateDelegate.Equals(handler)) {
@@ -582,7 +582,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
         public void remove_OnPrinterInit(_IPrinterMonitorEvents_OnPrinterInitEventHandler handler) {
             Monitor.Enter(this);
             try {
-                int tmp_n = m_aEventSinkHelpers.Count;
+                int tmp_n = (m_aEventSinkHelpers == null) ? 0 : m_aEventSinkHelpers.Count;
                 for (int tmp_index = 0; tmp_index < tmp_n; ++tmp_index) {
                     _IPrinterMonitorEvents_SinkHelper tmp_EventSinkHelper = ((_IPrinterMonitorEvents_SinkHelper)(m_aEventSinkHelpers[tmp_index]));
                     if ((tmp_EventSinkHelper.m_OnPrinterInitDelegate != null) && tmp_EventSinkHelper.m_OnPrinterInitDelegate.Equals(handler)) {
