@@ -48,7 +48,8 @@ namespace TORMENEX.SDK.Tests
         public void PDFProcessorGetsAPageCountThroughTheLoader()
         {
             string input = Helpers.MakePdf(folder, "in", 300, 300);
-            PDFProcessor processor = new PDFProcessorLoader(true).LaunchPDFProcessor(Helpers.LaunchTimeout);
+            PDFProcessor processor = new PDFProcessorLoader(true, true).LaunchPDFProcessor(Helpers.LaunchTimeout);
+            Assert.True(processor.LoaderSettings.AutoStartLoader);
             WithLoader("bepldr8Service", "80561910-CE52-4A37-A6A0-64FD34F09586", () => Assert.Equal(2, processor.GetPageCount(input, "")));
         }
 

@@ -9,6 +9,8 @@ namespace TORMENEX.easyPDF.PDFProcessor
 
 		private bool forceUseLoader;
 
+		private bool autoStartLoader;
+
 		#endregion
 
 		#region | CONSTRUCTORS |
@@ -23,12 +25,10 @@ namespace TORMENEX.easyPDF.PDFProcessor
 			this.forceUseLoader = forceUseLoader;
 		}
 
-		/// <summary>
-		/// autoStartLoader is accepted but not stored.
-		/// </summary>
 		public PDFProcessorLoader(bool forceUseLoader, bool autoStartLoader)
 		{
 			this.forceUseLoader = forceUseLoader;
+			this.autoStartLoader = autoStartLoader;
 		}
 
 		#endregion
@@ -39,8 +39,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
 		{
 			PDFProcessor proc = new PDFProcessor();
 			proc.LoaderSettings.ForceUseLoader = forceUseLoader;
-			// Always false here, whatever was passed to the constructor.
-			proc.LoaderSettings.AutoStartLoader = false;
+			proc.LoaderSettings.AutoStartLoader = autoStartLoader;
 			proc.LaunchTimeout = timeout;
 
 			return proc;
