@@ -636,7 +636,7 @@ namespace TORMENEX.easyConverter.Excel
 
         /// <summary>
         /// One request/response exchange. The reply length comes from the peer and is trusted as
-        /// is. Each Read assumes the whole block arrives in one call.
+        /// is. The length is read in one call; the reply is read until all of it has come.
         /// </summary>
         private byte[] TransactRaw(byte[] sendRaw)
         {
@@ -651,7 +651,17 @@ namespace TORMENEX.easyConverter.Excel
             sandboxPipe.Read(tmp, 0, tmp.Length);
             len = BitConverter.ToInt32(tmp, 0);
             byte[] recvRaw = new byte[len];
-            sandboxPipe.Read(recvRaw, 0, len);
+            int read = 0;
+            while (read < len)
+            {
+                int n = sandboxPipe.Read(recvRaw, read, len - read);
+                // A closed pipe ends the loop early; the rest of recvRaw stays zero.
+                if (n <= 0)
+                {
+                    break;
+                }
+                read += n;
+            }
 
             // Clearing sendBuff here is what lets ExecuteRemote append a callback reply into an
             // empty buffer.
