@@ -22,19 +22,19 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter
 		/// Each sink carries one delegate. The other two fields stay null, so this sink answers
 		/// only one of the three events.
 		/// </summary>
-		public int OnEnd(int a)
+		public int OnEnd(int Result)
 		{
 			if (m_OnEndDelegate != null) 
-				return m_OnEndDelegate(a);
+				return m_OnEndDelegate(Result);
 			// A missing handler answers 0, which is CNV_MON_CONTINUE_CONVERSION, so events nobody
 			// listens to never stop a conversion.
 			return 0;
 		}
 
-		public int OnPageStart(int a, int b, String c)
+		public int OnPageStart(int PageNumber, int PageCount, String FileName)
 		{
 			if (m_OnPageStartDelegate != null) 
-				return m_OnPageStartDelegate(a, b, c);
+				return m_OnPageStartDelegate(PageNumber, PageCount, FileName);
 			return 0;
 		}
 

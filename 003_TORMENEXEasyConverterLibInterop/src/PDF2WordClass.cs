@@ -56,25 +56,24 @@ namespace TORMENEX.EasyConverterLib.Interop
             m_OnPageStartDelegate = null;
         }
 
-        public void OnConversionFinished(int a)
+        public void OnConversionFinished(int nResult)
         {
             // A callback that arrives without a handler is dropped.
             if (m_OnConversionFinishedDelegate != null)
             {
-                m_OnConversionFinishedDelegate(a);
+                m_OnConversionFinishedDelegate(nResult);
             }
         }
 
-        public cnvResponse OnPageStart(int a, int b, string c)
+        public cnvResponse OnPageStart(int nPageNumber, int nPageCount, string bstrFileName)
         {
             if (m_OnPageStartDelegate != null)
             {
-                return m_OnPageStartDelegate(a, b, c);
+                return m_OnPageStartDelegate(nPageNumber, nPageCount, bstrFileName);
             }
             // With no handler, default(cnvResponse) is 0, which is CNV_CONTINUE, so the conversion
             // is never cancelled.
-            cnvResponse d = default(cnvResponse);
-            return d;
+            return default(cnvResponse);
         }
     }
 }
