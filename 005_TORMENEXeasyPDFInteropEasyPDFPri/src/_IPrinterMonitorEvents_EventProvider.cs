@@ -37,7 +37,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter
             m_ConnectionPointContainer.FindConnectionPoint(ref _IPrinterMonitorEvents_Guid, out pCP);
             
             // Save the new Connection Point.
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
 
             // Create the list of sinks.
             m_aEventSinkHelpers = new ArrayList();

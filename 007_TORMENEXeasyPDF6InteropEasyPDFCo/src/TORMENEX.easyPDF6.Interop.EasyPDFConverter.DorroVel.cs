@@ -84,28 +84,28 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
             System.Runtime.InteropServices.UCOMIConnectionPoint connectionPoint = null;
             System.Guid eventsGuid;
             byte[] guidBytes = new byte[16];
-            guidBytes[0] = ((byte)(145));
-            guidBytes[1] = ((byte)(26));
-            guidBytes[2] = ((byte)(241));
-            guidBytes[3] = ((byte)(203));
-            guidBytes[4] = ((byte)(86));
-            guidBytes[5] = ((byte)(238));
-            guidBytes[6] = ((byte)(155));
-            guidBytes[7] = ((byte)(64));
-            guidBytes[8] = ((byte)(153));
-            guidBytes[9] = ((byte)(0));
-            guidBytes[10] = ((byte)(81));
-            guidBytes[11] = ((byte)(58));
-            guidBytes[12] = ((byte)(179));
-            guidBytes[13] = ((byte)(228));
-            guidBytes[14] = ((byte)(148));
-            guidBytes[15] = ((byte)(130));
+            guidBytes[0] = 145;
+            guidBytes[1] = 26;
+            guidBytes[2] = 241;
+            guidBytes[3] = 203;
+            guidBytes[4] = 86;
+            guidBytes[5] = 238;
+            guidBytes[6] = 155;
+            guidBytes[7] = 64;
+            guidBytes[8] = 153;
+            guidBytes[9] = 0;
+            guidBytes[10] = 81;
+            guidBytes[11] = 58;
+            guidBytes[12] = 179;
+            guidBytes[13] = 228;
+            guidBytes[14] = 148;
+            guidBytes[15] = 130;
             eventsGuid = new System.Guid(guidBytes);
             // FindConnectionPoint throws if the container has no connection point for this
             // interface ID. On success, a fresh empty sink list is created, so Init also resets
             // state after the last handler is removed.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref eventsGuid, out connectionPoint);
-            this.m_ConnectionPoint = ((System.Runtime.InteropServices.UCOMIConnectionPoint)(connectionPoint));
+            this.m_ConnectionPoint = connectionPoint;
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
@@ -155,7 +155,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
                         // equal to the one added, not the same instance. Only the first matching
                         // sink is removed.
                         if (((sinkHelper.m_OnEndDelegate != null) 
-                                    && ((System.Delegate)(sinkHelper.m_OnEndDelegate)).Equals(handler))) {
+                                    && sinkHelper.m_OnEndDelegate.Equals(handler))) {
                             this.m_aEventSinkHelpers.RemoveAt(index);
                             m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
                             // Count is the size before RemoveAt. A value above 1 means other sinks
@@ -216,7 +216,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
                     do  {
                         _IPDFConverterMonitorEvents_SinkHelper sinkHelper = ((_IPDFConverterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_OnPageStartDelegate != null) 
-                                    && ((System.Delegate)(sinkHelper.m_OnPageStartDelegate)).Equals(handler))) {
+                                    && sinkHelper.m_OnPageStartDelegate.Equals(handler))) {
                             // Count is the size before RemoveAt. A value above 1 means other sinks
                             // remain. Otherwise the connection point is released and both fields
                             // are cleared, and a later add calls Init again.
@@ -275,7 +275,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFConverter.DorroVel {
                     do  {
                         _IPDFConverterMonitorEvents_SinkHelper sinkHelper = ((_IPDFConverterMonitorEvents_SinkHelper)(this.m_aEventSinkHelpers[index]));
                         if (((sinkHelper.m_OnInitDelegate != null) 
-                                    && ((System.Delegate)(sinkHelper.m_OnInitDelegate)).Equals(handler))) {
+                                    && sinkHelper.m_OnInitDelegate.Equals(handler))) {
                             // Count is the size before RemoveAt. A value above 1 means other sinks
                             // remain. Otherwise the connection point is released and both fields
                             // are cleared, and a later add calls Init again.

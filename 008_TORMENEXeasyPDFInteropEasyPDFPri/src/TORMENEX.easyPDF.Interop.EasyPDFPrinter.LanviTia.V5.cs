@@ -48,7 +48,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
             // If the container has no connection point for this IID, the call throws, and the add
             // method leaves without advising or listing anything.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_I_PRINTER_MONITOR_EVENTS, out pCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             // The list is only null here after a full release, so replacing it loses no helpers.
             this.m_aEventSinkHelpers = new ArrayList();
         }
@@ -372,7 +372,7 @@ namespace TORMENEX.easyPDF.Interop.EasyPDFPrinter.LanviTia.V5 {
             // Throws if the container has no connection point for this IID, leaving nothing
             // advised.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref IID_I_PRINT_JOB_MONITOR_EVENTS, out pCP);
-            this.m_ConnectionPoint = ((UCOMIConnectionPoint)(pCP));
+            this.m_ConnectionPoint = pCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
         

@@ -86,7 +86,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
             UCOMIConnectionPoint tmp_ConnectionPoint = null;
             Guid tmp_uuid = new Guid(new byte[] { 0x3c, 0x6d, 0x6c, 0x86, 0x55, 0x27, 0xea, 0x4c, 0xa1, 0xcb, 0xd1, 0x18, 0xa3, 0x60, 0x43, 0x7c });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_uuid, out tmp_ConnectionPoint);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmp_ConnectionPoint;
+            m_ConnectionPoint = tmp_ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
@@ -395,7 +395,7 @@ namespace TORMENEX.easyPDF6.Interop.EasyPDFPrinter {
             UCOMIConnectionPoint tmp_ConnectionPoint = null;
             Guid tmp_uuid = new Guid(new byte[] { 0xa9, 0xfd, 0xe1, 0x17, 0x17, 0x19, 0x15, 0x40, 0xa9, 0xd5, 0xd0, 0xe6, 0x23, 0x0c, 0x0a, 0x73 });
             m_ConnectionPointContainer.FindConnectionPoint(ref tmp_uuid, out tmp_ConnectionPoint);
-            m_ConnectionPoint = (UCOMIConnectionPoint)tmp_ConnectionPoint;
+            m_ConnectionPoint = tmp_ConnectionPoint;
             m_aEventSinkHelpers = new ArrayList();
         }
 
