@@ -44,7 +44,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
       // Member ids are fixed numbers shared with the service; changing one routes the call to a
       // different remote operation. Ids 4, 30 and 34 do not appear in this class, so new ids must
       // not be reused without matching the service.
-      c.CallMethod(1,((int) (1)));
+      c.CallMethod(1, 1);
       c.ExecuteRemote();
     }
     
@@ -56,7 +56,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
       byte[] a;
       // Same closing step as Close, but the finished document comes back over the channel as a
       // byte array instead of being written by the service.
-      c.CallMethod(1,((int) (2)));
+      c.CallMethod(1, 2);
       c.ExecuteRemote();
       // Receive must come after ExecuteRemote; results exist only once the remote call has run.
       c.Receive(out a);
@@ -73,18 +73,17 @@ namespace TORMENEX.easyPDF.PDFProcessor
         bool a;
         // Property reads and writes use GetProperty or SetProperty with their own id; reading
         // needs no arguments and writing sends exactly one value before ExecuteRemote.
-        c.GetProperty(1,((int) (3)));
+        c.GetProperty(1, 3);
         c.ExecuteRemote();
         c.Receive(out a);
         return a;
       }
       set
       {
-        bool a = value;
         // For setters the value is sent after SetProperty and before ExecuteRemote; sending it
         // after ExecuteRemote would leave the call without its argument.
-        c.SetProperty(1,((int) (3)));
-        c.Send(a);
+        c.SetProperty(1, 3);
+        c.Send(value);
         c.ExecuteRemote();
       }
     }
@@ -95,7 +94,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public string ExtractAllBookmarks()
     {
       string a;
-      c.CallMethod(1,((int) (5)));
+      c.CallMethod(1, 5);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -107,7 +106,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public string ExtractAllHyperlinks()
     {
       string a;
-      c.CallMethod(1,((int) (6)));
+      c.CallMethod(1, 6);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -120,7 +119,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // The service returns six strings in this order; the out parameters are filled in the same
       // order, so reordering these Receive calls would swap fields, for example Title with Author.
-      c.CallMethod(1,((int) (7)));
+      c.CallMethod(1, 7);
       c.ExecuteRemote();
       c.Receive(out Title);
       c.Receive(out Author);
@@ -138,7 +137,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
       // The initial 0 only satisfies definite assignment; the value returned is always the one
       // received.
       int a=0;
-      c.CallMethod(1,((int) (8)));
+      c.CallMethod(1, 8);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -150,7 +149,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public prcPageRotation GetPageRotation(int Page)
     {
       int a=0;
-      c.CallMethod(1,((int) (9)));
+      c.CallMethod(1, 9);
       c.Send(Page);
       c.ExecuteRemote();
       c.Receive(out a);
@@ -164,7 +163,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void GetPageSize(int Page,out double Width,out double Height)
     {
-      c.CallMethod(1,((int) (10)));
+      c.CallMethod(1, 10);
       c.Send(Page);
       c.ExecuteRemote();
       // Width is received before Height; both come from a single remote call.
@@ -179,7 +178,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Enum arguments are sent as int because the wire format carries their numeric values.
       // Changing an enum member's value changes what the service receives.
-      c.CallMethod(1,((int) (11)));
+      c.CallMethod(1, 11);
       c.Send(InputImageFileName);
       c.Send(FirstPageOnly);
       c.Send(((int) (hpos)));
@@ -201,7 +200,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Same layout as AddStamp except that the FirstPageOnly flag is replaced by two page
       // numbers, FromPage then ToPage.
-      c.CallMethod(1,((int) (12)));
+      c.CallMethod(1, 12);
       c.Send(InputImageFileName);
       c.Send(FromPage);
       c.Send(ToPage);
@@ -221,7 +220,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public void AddWatermark(prcWmarkHPosition hpos,prcWmarkVPosition vpos,prcWmarkZOrder zpos,prcWmarkAlignment alignment,double hoffset,double voffset,bool firstPageOnly,string font,double fontsize,prcFontEmbedding embeds,double angle,uint color,double opacity,bool outlineOnly,string text)
     {
       // Fifteen values follow in parameter order; text is sent last.
-      c.CallMethod(1,((int) (13)));
+      c.CallMethod(1, 13);
       c.Send(((int) (hpos)));
       c.Send(((int) (vpos)));
       c.Send(((int) (zpos)));
@@ -245,7 +244,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddTrueTypePDFText(int FromPage,int ToPage,double Left,double Top,string Text,string Font,double FontSize,prcFontEmbedding FontEmbedding,uint Color)
     {
-      c.CallMethod(1,((int) (14)));
+      c.CallMethod(1, 14);
       c.Send(FromPage);
       c.Send(ToPage);
       c.Send(Left);
@@ -263,7 +262,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddAttachment(int From,int To,double Left,double Top,string Attachment,string Author,string Subject,string Description,prcAttachIcon Icon,uint Color)
     {
-      c.CallMethod(1,((int) (15)));
+      c.CallMethod(1, 15);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -282,7 +281,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddFreeText(int From,int To,double Left,double Top,string Text,string Author,string Subject,double Size,prcDefaultFont Font,uint Color)
     {
-      c.CallMethod(1,((int) (16)));
+      c.CallMethod(1, 16);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -301,7 +300,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddHyperlink(int From,int To,double Left,double Top,double Right,double Bottom,string Url,prcAnnotBorderStyle Style,uint Color)
     {
-      c.CallMethod(1,((int) (17)));
+      c.CallMethod(1, 17);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -319,7 +318,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddNote(int From,int To,double Left,double Top,string Text,string Author,string Subject,prcNoteIcon Icon,uint Color,bool Opened)
     {
-      c.CallMethod(1,((int) (18)));
+      c.CallMethod(1, 18);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -338,7 +337,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddRubberStamp(int From,int To,double Left,double Top,double Right,double Bottom,string Text,string Author,string Subject,prcStampIcon Icon,uint Color)
     {
-      c.CallMethod(1,((int) (19)));
+      c.CallMethod(1, 19);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -358,7 +357,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddSquareCircle(int From,int To,double Left,double Top,double Right,double Bottom,double BorderWidth,string Text,string Author,string Subject,bool IsSquare,uint FillColor,uint BorderColor,double Opacity)
     {
-      c.CallMethod(1,((int) (20)));
+      c.CallMethod(1, 20);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -383,7 +382,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Depth is sent as given and not checked here; how it places the bookmark in the tree is
       // decided by the service.
-      c.CallMethod(1,((int) (21)));
+      c.CallMethod(1, 21);
       c.Send(Title);
       c.Send(Depth);
       c.Send(Page);
@@ -397,7 +396,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void DeleteAllBookmarks()
     {
-      c.CallMethod(1,((int) (22)));
+      c.CallMethod(1, 22);
       c.ExecuteRemote();
     }
     
@@ -406,7 +405,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void SetDocumentInfo(string Title,string Author,string Subject,string Keywords,string Creator)
     {
-      c.CallMethod(1,((int) (23)));
+      c.CallMethod(1, 23);
       c.Send(Title);
       c.Send(Author);
       c.Send(Subject);
@@ -422,7 +421,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Same argument layout as SetDocumentInfo but a different id, so the two can be confused
       // only by changing the id.
-      c.CallMethod(1,((int) (24)));
+      c.CallMethod(1, 24);
       c.Send(Title);
       c.Send(Author);
       c.Send(Subject);
@@ -436,7 +435,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void RotatePages(int From,int To,prcPageRotation Rotation)
     {
-      c.CallMethod(1,((int) (25)));
+      c.CallMethod(1, 25);
       c.Send(From);
       c.Send(To);
       c.Send(((int) (Rotation)));
@@ -450,7 +449,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Passwords are sent as plain strings in the channel message, user password first and owner
       // password second, followed by the encryption mode and the four permission codes.
-      c.CallMethod(1,((int) (26)));
+      c.CallMethod(1, 26);
       c.Send(UserPassword);
       c.Send(OwnerPassword);
       c.Send(((int) (Encryption)));
@@ -466,7 +465,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void CloseDecrypt()
     {
-      c.CallMethod(1,((int) (27)));
+      c.CallMethod(1, 27);
       c.ExecuteRemote();
     }
     
@@ -478,7 +477,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
       byte[] a;
       // Same seven arguments, in the same order, as CloseEncrypt; only the id differs and the
       // result comes back as bytes.
-      c.CallMethod(1,((int) (28)));
+      c.CallMethod(1, 28);
       c.Send(UserPassword);
       c.Send(OwnerPassword);
       c.Send(((int) (Encryption)));
@@ -497,7 +496,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public byte[] CloseMemDecrypt()
     {
       byte[] a;
-      c.CallMethod(1,((int) (29)));
+      c.CallMethod(1, 29);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -510,7 +509,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Twelve values: the source rectangle, then the destination page, type and position, then
       // the border style and color.
-      c.CallMethod(1,((int) (31)));
+      c.CallMethod(1, 31);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -531,7 +530,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AddHighlight(int From,int To,double Left,double Top,double Right,double Bottom,string Text,string Author,string Subject,uint Color)
     {
-      c.CallMethod(1,((int) (32)));
+      c.CallMethod(1, 32);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -550,7 +549,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void CropPages(int From,int To,double Left,double Top,double Right,double Bottom)
     {
-      c.CallMethod(1,((int) (33)));
+      c.CallMethod(1, 33);
       c.Send(From);
       c.Send(To);
       c.Send(Left);
@@ -568,16 +567,15 @@ namespace TORMENEX.easyPDF.PDFProcessor
       get
       {
         bool a=false;
-        c.GetProperty(1,((int) (35)));
+        c.GetProperty(1, 35);
         c.ExecuteRemote();
         c.Receive(out a);
         return a;
       }
       set
       {
-        bool a = value;
-        c.SetProperty(1,((int) (35)));
-        c.Send(a);
+        c.SetProperty(1, 35);
+        c.Send(value);
         c.ExecuteRemote();
       }
     }
@@ -590,16 +588,15 @@ namespace TORMENEX.easyPDF.PDFProcessor
       get
       {
         double a;
-        c.GetProperty(1,((int) (36)));
+        c.GetProperty(1, 36);
         c.ExecuteRemote();
         c.Receive(out a);
         return a;
       }
       set
       {
-        double a = value;
-        c.SetProperty(1,((int) (36)));
-        c.Send(a);
+        c.SetProperty(1, 36);
+        c.Send(value);
         c.ExecuteRemote();
       }
     }
@@ -612,16 +609,15 @@ namespace TORMENEX.easyPDF.PDFProcessor
       get
       {
         int a=0;
-        c.GetProperty(1,((int) (37)));
+        c.GetProperty(1, 37);
         c.ExecuteRemote();
         c.Receive(out a);
         return a;
       }
       set
       {
-        int a = value;
-        c.SetProperty(1,((int) (37)));
-        c.Send(a);
+        c.SetProperty(1, 37);
+        c.Send(value);
         c.ExecuteRemote();
       }
     }
@@ -633,7 +629,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Extends the AddWatermark layout: the first fifteen values match it exactly, and three
       // visibility flags plus AdvancedOptions follow.
-      c.CallMethod(1,((int) (38)));
+      c.CallMethod(1, 38);
       c.Send(((int) (hpos)));
       c.Send(((int) (vpos)));
       c.Send(((int) (zpos)));
@@ -661,7 +657,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void GetVersionNumber(out int VersionMajor,out int VersionMinor)
     {
-      c.CallMethod(1,((int) (39)));
+      c.CallMethod(1, 39);
       c.ExecuteRemote();
       // Major is received before Minor; both come from one call.
       c.Receive(out VersionMajor);
@@ -674,7 +670,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public bool IsEncrypted()
     {
       bool a=false;
-      c.CallMethod(1,((int) (40)));
+      c.CallMethod(1, 40);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -686,7 +682,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public bool IsPortfolio()
     {
       bool a=false;
-      c.CallMethod(1,((int) (41)));
+      c.CallMethod(1, 41);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -699,7 +695,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // StampFilePassword is always sent, so a caller with an unprotected stamp file still has to
       // pass a value.
-      c.CallMethod(1,((int) (42)));
+      c.CallMethod(1, 42);
       c.Send(StampFileName);
       c.Send(StampFilePassword);
       c.Send(StampPage);
@@ -716,7 +712,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void AttachFile(string AttachmentFileName,string Description)
     {
-      c.CallMethod(1,((int) (43)));
+      c.CallMethod(1, 43);
       c.Send(AttachmentFileName);
       c.Send(Description);
       c.ExecuteRemote();
@@ -727,7 +723,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void RemoveAttachedFiles()
     {
-      c.CallMethod(1,((int) (44)));
+      c.CallMethod(1, 44);
       c.ExecuteRemote();
     }
     
@@ -738,7 +734,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // The order here differs from AddStamp2: the offsets and Zoom are followed by ScaleToFit and
       // IsWhiteFill.
-      c.CallMethod(1,((int) (45)));
+      c.CallMethod(1, 45);
       c.Send(StampFileName);
       c.Send(StampFilePassword);
       c.Send(StampPage);
@@ -763,16 +759,15 @@ namespace TORMENEX.easyPDF.PDFProcessor
       get
       {
         int a=0;
-        c.GetProperty(1,((int) (46)));
+        c.GetProperty(1, 46);
         c.ExecuteRemote();
         c.Receive(out a);
         return a;
       }
       set
       {
-        int a = value;
-        c.SetProperty(1,((int) (46)));
-        c.Send(a);
+        c.SetProperty(1, 46);
+        c.Send(value);
         c.ExecuteRemote();
       }
     }
@@ -784,7 +779,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Unlike most methods, this one returns a status: the bool is read after the call and
       // reports the remote result instead of raising an error here.
-      c.CallMethod(1,((int) (47)));
+      c.CallMethod(1, 47);
       c.Send(OutputImageFileName);
       c.Send(Page);
       c.Send(JpegQuality);
@@ -801,7 +796,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void RemoveDigitalSignatures()
     {
-      c.CallMethod(1,((int) (48)));
+      c.CallMethod(1, 48);
       c.ExecuteRemote();
     }
     
@@ -811,7 +806,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public bool IsXFA()
     {
       bool a=false;
-      c.CallMethod(1,((int) (49)));
+      c.CallMethod(1, 49);
       c.ExecuteRemote();
       c.Receive(out a);
       return a;
@@ -823,7 +818,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public string ExtractAnnotations(string AdvancedOptions)
     {
       string a;
-      c.CallMethod(1,((int) (50)));
+      c.CallMethod(1, 50);
       c.Send(AdvancedOptions);
       c.ExecuteRemote();
       c.Receive(out a);
@@ -835,7 +830,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void CloseDecrypt2(string AdvancedOptions)
     {
-      c.CallMethod(1,((int) (51)));
+      c.CallMethod(1, 51);
       // AdvancedOptions is a single string whose format is understood only by the service; this
       // client passes it through unchanged.
       c.Send(AdvancedOptions);
@@ -848,7 +843,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     public byte[] CloseMemDecrypt2(string AdvancedOptions)
     {
       byte[] a;
-      c.CallMethod(1,((int) (52)));
+      c.CallMethod(1, 52);
       c.Send(AdvancedOptions);
       c.ExecuteRemote();
       c.Receive(out a);
@@ -862,7 +857,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     {
       // Each call sends one segment; repeated calls build up one highlight made of several
       // segments on the service side.
-      c.CallMethod(1,((int) (53)));
+      c.CallMethod(1, 53);
       c.Send(Left);
       c.Send(Top);
       c.Send(Right);
@@ -875,7 +870,7 @@ namespace TORMENEX.easyPDF.PDFProcessor
     /// </summary>
     public void ExpandPages(int FromPage,int ToPage,double Left,double Top,double Right,double Bottom,bool CropContents)
     {
-      c.CallMethod(1,((int) (54)));
+      c.CallMethod(1, 54);
       c.Send(FromPage);
       c.Send(ToPage);
       c.Send(Left);
