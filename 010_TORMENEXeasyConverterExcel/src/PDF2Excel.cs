@@ -415,12 +415,12 @@ namespace TORMENEX.easyConverter.Excel
                                             // Everyone is granted Modify and Synchronize so that a
                                             // converter running under a different account can set
                                             // the event and wait on it.
-                                            EventWaitHandleAccessRule rule2 = new EventWaitHandleAccessRule(
+                                            EventWaitHandleAccessRule rule = new EventWaitHandleAccessRule(
                                                 worldAccount,
                                                 EventWaitHandleRights.Modify | EventWaitHandleRights.Synchronize,
                                                 AccessControlType.Allow);
 
-                                            readyEventSecurity.AddAccessRule(rule2);
+                                            readyEventSecurity.AddAccessRule(rule);
 
                                             {
                                                 bool createdNew;
@@ -485,23 +485,23 @@ namespace TORMENEX.easyConverter.Excel
                                                             // The unmanaged copy is zeroed and freed in the
                                                             // finally block below on every path, including
                                                             // exceptions.
-                                                            IntPtr bstr = loaderSettings.SecurePassword == null ? IntPtr.Zero : Marshal.SecureStringToGlobalAllocUnicode(loaderSettings.SecurePassword);
+                                                            IntPtr pPassword = loaderSettings.SecurePassword == null ? IntPtr.Zero : Marshal.SecureStringToGlobalAllocUnicode(loaderSettings.SecurePassword);
 
                                                             try
                                                             {
                                                                 // LOGON32_LOGON_BATCH with domain "." logs on a
                                                                 // local account. The token must be closed whatever
                                                                 // happens next.
-                                                                bool loggedIn = loaderSettings.SecurePassword == null
+                                                                bool succeeded = loaderSettings.SecurePassword == null
                                                                                 ? IPC.LogonUserEx(loaderSettings.UserName, ".", loaderSettings.Password, IPC.LOGON32_LOGON_BATCH, IPC.LOGON32_PROVIDER_WINNT50, out hSecToken, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero)
-                                                                                : IPC.LogonUserEx(loaderSettings.UserName, ".", bstr, IPC.LOGON32_LOGON_BATCH, IPC.LOGON32_PROVIDER_WINNT50, out hSecToken, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                                                                                : IPC.LogonUserEx(loaderSettings.UserName, ".", pPassword, IPC.LOGON32_LOGON_BATCH, IPC.LOGON32_PROVIDER_WINNT50, out hSecToken, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
 
-                                                                if (loggedIn)
+                                                                if (succeeded)
                                                                 {
                                                                     try
                                                                     {
-                                                                        loggedIn = IPC.ImpersonateLoggedOnUser(hSecToken);
-                                                                        if (loggedIn)
+                                                                        succeeded = IPC.ImpersonateLoggedOnUser(hSecToken);
+                                                                        if (succeeded)
                                                                         {
                                                                             try
                                                                             {
@@ -517,7 +517,7 @@ namespace TORMENEX.easyConverter.Excel
                                                                                 // launch path passes to beconv.exe.
                                                                                 string commandLine = string.Format("\"{0}\" {1} {2} 1", executablePath, pipeName, readyEventName);
 
-                                                                                loggedIn = IPC.CreateProcessAsUser(
+                                                                                succeeded = IPC.CreateProcessAsUser(
                                                                                     hSecToken,
                                                                                     executablePath,
                                                                                     commandLine,
@@ -529,7 +529,7 @@ namespace TORMENEX.easyConverter.Excel
                                                                                     null,
                                                                                     ref startupInfo,
                                                                                     out procInfo);
-                                                                                if (loggedIn)
+                                                                                if (succeeded)
                                                                                 {
                                                                                     // The process is not tracked; its handles are closed
                                                                                     // right away. From here on, the ready event and the
@@ -566,9 +566,9 @@ namespace TORMENEX.easyConverter.Excel
                                                             }
                                                             finally
                                                             {
-                                                                if (bstr != IntPtr.Zero)
+                                                                if (pPassword != IntPtr.Zero)
                                                                 {
-                                                                    Marshal.ZeroFreeGlobalAllocUnicode(bstr);
+                                                                    Marshal.ZeroFreeGlobalAllocUnicode(pPassword);
                                                                 }
                                                             }
                                                         }
@@ -642,14 +642,14 @@ namespace TORMENEX.easyConverter.Excel
         {
             // send length	
             int len = sendRaw.Length;
-            byte[] tmp = BitConverter.GetBytes(len);
-            sandboxPipe.Write(tmp, 0, tmp.Length);
+            byte[] lenBuff = BitConverter.GetBytes(len);
+            sandboxPipe.Write(lenBuff, 0, lenBuff.Length);
             // send actual message
             sandboxPipe.Write(sendRaw, 0, sendRaw.Length);
 
             // receive length	
-            sandboxPipe.Read(tmp, 0, tmp.Length);
-            len = BitConverter.ToInt32(tmp, 0);
+            sandboxPipe.Read(lenBuff, 0, lenBuff.Length);
+            len = BitConverter.ToInt32(lenBuff, 0);
             byte[] recvRaw = new byte[len];
             int read = 0;
             while (read < len)
@@ -699,8 +699,7 @@ namespace TORMENEX.easyConverter.Excel
 
         public static string ErrorCodeToMessage(hrError errorCode)
         {
-            hrError uErrorCode = errorCode;
-            switch (uErrorCode)
+            switch (errorCode)
             {
                 case hrError.ERROR_UNKNOWN: return "Unknown error";
                 case hrError.ERROR_DLL_NOTFOUND: return "PDF2Excel dll not found";
@@ -757,9 +756,8 @@ namespace TORMENEX.easyConverter.Excel
                     Receive(out iPageCount);
                     Receive(out strFileName);
 
-                    int remoteRetVal = 0;
 // Fire event
-                    remoteRetVal = (int)pdf2excel.FirePageStart(iPageNumber, iPageCount, strFileName);
+                    int remoteRetVal = (int)pdf2excel.FirePageStart(iPageNumber, iPageCount, strFileName);
 // Return to server
                     Send(IPC.FuncEventReturn);
                     Send(remoteRetVal);
