@@ -1,9 +1,9 @@
 // Part of the stand-ins in stubs/ (see README): the helper's side of the named-pipe protocol that
-// the clients 004 and 010 speak. A frame is a 4-byte length and then the payload; a request is the
-// function tag, the interface id and the member id, then the arguments; an answer is FuncReturn,
-// a status and the results. Integers, doubles and bools are little-endian (a bool is one byte), a
-// string is its UTF-16 length in characters and then its bytes, an array its count and then its
-// items.
+// the clients PDFProcessor and PDF2Excel speak. A frame is a 4-byte length and then the payload; a
+// request is the function tag, the interface id and the member id, then the arguments; an answer is
+// FuncReturn, a status and the results. Integers, doubles and bools are little-endian (a bool is one
+// byte), a string is its UTF-16 length in characters and then its bytes, an array its count and then
+// its items.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,5 +1,5 @@
 // Stand-in for beconv.exe, the SDK's PDF-to-Excel conversion engine, which can't be had here (see
-// README). It serves the pipe it is named, answering PDF2Excel (010) on interface 1 as the converter
+// README). It serves the pipe it is named, answering PDF2Excel on interface 1 as the converter
 // does: it opens the input through PDFsharp and reports each page of the range through the client's
 // events, but writing the workbook is the engine's own work that no served package does, so it
 // writes none. It refuses every licence key; with none it works as the trial does.

@@ -1,5 +1,5 @@
 // Stand-in for bepproc.exe, the SDK's PDF engine helper, which can't be had here (see README). It
-// serves the pipe it is named, answering PDFProcessor (004) as the helper does; the PDF work is done
+// serves the pipe it is named, answering PDFProcessor as the helper does; the PDF work is done
 // for real through PDFsharp (Pdf.cs), while the engine's own work that no served package does (text,
 // image and annotation extraction, drawn text, stamps and watermarks, signatures, JavaScript,
 // attachments, redaction, thumbnails, tables, flattening, linearizing, printing) answers
